@@ -138,6 +138,14 @@ namespace exifrename.Tests
 			return List.Items.Cast<ListViewItem>().Single(i => i.SubItems[2].Text == name);
 		}
 
+		/// <summary>
+		/// 変更前が name の行の、番号より後の列の文字列
+		/// </summary>
+		private string[] Cells(string name)
+		{
+			return Row(name).SubItems.Cast<ListViewItem.ListViewSubItem>().Skip(1).Select(s => s.Text).ToArray();
+		}
+
 		[Fact]
 		public void Start_ShowsVersionAndFolderButton()
 		{
@@ -159,10 +167,10 @@ namespace exifrename.Tests
 
 			Drop("4 個の名前変更が追加されました", _dir);
 			Assert.Equal(new[] { "00000001", "00000002", "00000003", "00000004" }, List.Items.Cast<ListViewItem>().Select(i => i.Text));
-			Assert.Equal(new[] { Path.Combine(_dir, "a.jpg"), "a.jpg", "20190501-123456_a.jpg", "" }, Row("a.jpg").SubItems.Cast<ListViewItem.ListViewSubItem>().Skip(1).Select(s => s.Text));
+			Assert.Equal(new[] { Path.Combine(_dir, "a.jpg"), "a.jpg", "20190501-123456_a.jpg", "" }, Cells("a.jpg"));
 			Assert.Equal("20190501_b.jpg", Row("190501_b.jpg").SubItems[3].Text);
-			Assert.Equal(new[] { Path.Combine(_dir, "sub", "d.txt"), "d.txt", "20200102-030405_d.txt", "ファイルの更新日時" }, Row("d.txt").SubItems.Cast<ListViewItem.ListViewSubItem>().Skip(1).Select(s => s.Text));
-			Assert.Equal(new[] { "20200102-030405_e.png", "ファイルの更新日時" }, Row("e.png").SubItems.Cast<ListViewItem.ListViewSubItem>().Skip(3).Select(s => s.Text));
+			Assert.Equal(new[] { Path.Combine(_dir, "sub", "d.txt"), "d.txt", "20200102-030405_d.txt", "ファイルの更新日時" }, Cells("d.txt"));
+			Assert.Equal(new[] { "20200102-030405_e.png", "ファイルの更新日時" }, Cells("e.png").Skip(2));
 			Assert.True(Field<ToolStripSplitButton>("toolStripSplitButton_cmd").Enabled);
 
 			Drop("対象となったファイルはありません", Path.Combine(_dir, "20190501_c.jpg"));
