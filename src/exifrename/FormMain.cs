@@ -284,14 +284,21 @@ namespace exifrename
 		/// <param name="di"></param>
 		void listview_add_directory(DirectoryInfo di)
 		{
-			foreach (FileInfo fi in di.GetFiles())
+			try
 			{
-				list_view_add_fileinfo(fi);
-			}
+				foreach (FileInfo fi in di.GetFiles())
+				{
+					list_view_add_fileinfo(fi);
+				}
 
-			foreach (DirectoryInfo dir in di.GetDirectories())
+				foreach (DirectoryInfo dir in di.GetDirectories())
+				{
+					listview_add_directory(dir);
+				}
+			}
+			catch (UnauthorizedAccessException)
 			{
-				listview_add_directory(dir);
+				//読み取りを許可されていないディレクトリは飛ばす
 			}
 		}
 

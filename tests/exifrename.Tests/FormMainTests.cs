@@ -4,6 +4,7 @@ using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -49,6 +50,15 @@ namespace exifrename.Tests
 			AppDomain.CurrentDomain.ExecuteAssembly(typeof(FormMain).Assembly.Location);
 			return started;
 		}
+
+		/// <summary>
+		/// 権限のないフォルダを作るための libc の関数
+		/// </summary>
+		[DllImport("libc")]
+		private static extern int chmod(string path, int mode);
+
+		[DllImport("libc")]
+		private static extern int seteuid(int euid);
 
 		private static T Field<T>(object o, string name)
 		{
@@ -164,8 +174,19 @@ namespace exifrename.Tests
 				png.Save(Path.Combine(_dir, "e.png"), ImageFormat.Png);
 			}
 			File.SetLastWriteTime(Path.Combine(_dir, "e.png"), Time);
+			string locked = Directory.CreateDirectory(Path.Combine(_dir, "locked")).FullName;
+			chmod(locked, 0);
+			seteuid(65534);//root でも locked が読めないよう nobody で走査する
 
-			Drop("4 個の名前変更が追加されました", _dir);
+			try
+			{
+				Drop("4 個の名前変更が追加されました", _dir);
+			}
+			finally
+			{
+				seteuid(0);
+				chmod(locked, 448);//0700 に戻して後片付けできるようにする
+			}
 			Assert.Equal(new[] { "00000001", "00000002", "00000003", "00000004" }, List.Items.Cast<ListViewItem>().Select(i => i.Text));
 			Assert.Equal(new[] { Path.Combine(_dir, "a.jpg"), "a.jpg", "20190501-123456_a.jpg", "" }, Cells("a.jpg"));
 			Assert.Equal("20190501_b.jpg", Row("190501_b.jpg").SubItems[3].Text);
