@@ -210,9 +210,9 @@ namespace exifrename
 				Invoke(new DelegateListViewColumnAutoResize(ListViewColumnAutoResize));
 				return;
 			}
-			listView_main.Columns[2].AutoResize(ColumnHeaderAutoResizeStyle.ColumnContent);
-			listView_main.Columns[3].AutoResize(ColumnHeaderAutoResizeStyle.ColumnContent);
-			listView_main.Columns[4].AutoResize(ColumnHeaderAutoResizeStyle.ColumnContent);
+			listView_main.Columns[(int)_didx.idxSrcFileName].AutoResize(ColumnHeaderAutoResizeStyle.ColumnContent);
+			listView_main.Columns[(int)_didx.idxDstFileName].AutoResize(ColumnHeaderAutoResizeStyle.ColumnContent);
+			listView_main.Columns[(int)_didx.idxStatus].AutoResize(ColumnHeaderAutoResizeStyle.ColumnContent);
 		}
 
 		/// <summary>
@@ -639,13 +639,13 @@ namespace exifrename
 				SetStatusText("名前変更編集中");
 				var item = listView_main.Items[items[0]];
 				FormEdit f = new FormEdit(
-					item.SubItems[0].Text,
-					item.SubItems[1].Text,
-					item.SubItems[2].Text,
-					item.SubItems[3].Text);
+					item.SubItems[(int)_didx.idxNo].Text,
+					item.SubItems[(int)_didx.idxSrcPath].Text,
+					item.SubItems[(int)_didx.idxSrcFileName].Text,
+					item.SubItems[(int)_didx.idxDstFileName].Text);
 				if (f.ShowDialog() == DialogResult.OK)
 				{
-					item.SubItems[3].Text = f.Rename;
+					item.SubItems[(int)_didx.idxDstFileName].Text = f.Rename;
 					SetListViewItemStatus(items[0], "編集しました");
 				}
 				SetStatusText("");
