@@ -385,13 +385,11 @@ namespace exifrename
 		/// <returns></returns>
 		private int GetListItemCount()
 		{
-			int n;
 			if (InvokeRequired)
 			{
 				return (int)Invoke(new DelegateGetListItemCount(GetListItemCount));
 			}
-			n = listView_main.Items.Count;
-			return n;
+			return listView_main.Items.Count;
 		}
 
 		/// <summary>
@@ -476,9 +474,9 @@ namespace exifrename
 			}
 			else
 			{
-				int idx = listView_main.SelectedIndices.Count;
-				idxs = new int[idx];
-				for (int i = 0; i < idx; i++)
+				int nCount = listView_main.SelectedIndices.Count;
+				idxs = new int[nCount];
+				for (int i = 0; i < nCount; i++)
 				{
 					idxs[i] = listView_main.SelectedIndices[i];
 				}
