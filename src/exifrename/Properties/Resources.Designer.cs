@@ -47,7 +47,7 @@ namespace exifrename.Properties {
         }
         
         /// <summary>
-        ///   type System.Drawing.Icon と適合する System.Drawing.Icon 型のローカライズされたリソースを検索します。
+        ///   System.Drawing.Icon 型のローカライズされたリソースを検索します。
         /// </summary>
         internal static System.Drawing.Icon camera {
             get {
@@ -57,7 +57,7 @@ namespace exifrename.Properties {
         }
         
         /// <summary>
-        ///   type System.Drawing.Icon と適合する System.Drawing.Icon 型のローカライズされたリソースを検索します。
+        ///   System.Drawing.Icon 型のローカライズされたリソースを検索します。
         /// </summary>
         internal static System.Drawing.Icon folder {
             get {
